@@ -216,6 +216,9 @@ namespace TNM_Staging
         /// existing ones. New members should take the next unused value.
         /// </summary>
         DERIVED_NEOADJUVANT_STAGE = 178,
+        LEVEL_INVASION = 179,
+        MARGINS = 180,
+        COMPOSITE_STAGE_GROUP = 181,
     }
 
     /// <summary>
