@@ -556,7 +556,6 @@ namespace TNM_Schema_Manager
             // 
             // buttonDeleteNote
             // 
-            this.buttonDeleteNote.Enabled = false;
             this.buttonDeleteNote.Location = new System.Drawing.Point(824, 160);
             this.buttonDeleteNote.Name = "buttonDeleteNote";
             this.buttonDeleteNote.Size = new System.Drawing.Size(100, 28);
@@ -567,7 +566,6 @@ namespace TNM_Schema_Manager
             // 
             // buttonAddNote
             // 
-            this.buttonAddNote.Enabled = false;
             this.buttonAddNote.Location = new System.Drawing.Point(693, 160);
             this.buttonAddNote.Name = "buttonAddNote";
             this.buttonAddNote.Size = new System.Drawing.Size(100, 28);

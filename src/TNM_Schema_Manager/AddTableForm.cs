@@ -275,10 +275,18 @@ namespace TNM_Schema_Manager
 
         private void buttonAddNote_Click(object sender, EventArgs e)
         {
+            int rowIndex = dataGridViewTableNotes.Rows.Add();
+            dataGridViewTableNotes[0, rowIndex].Value = "";
+            dataGridViewTableNotes.ClearSelection();
+            dataGridViewTableNotes.Rows[rowIndex].Selected = true;
         }
 
         private void buttonDeleteNote_Click(object sender, EventArgs e)
         {
+            if (dataGridViewTableNotes.SelectedRows.Count == 0)
+                return;
+
+            dataGridViewTableNotes.Rows.Remove(dataGridViewTableNotes.SelectedRows[0]);
         }
 
         private void listBoxTableNotes_SelectedIndexChanged(object sender, EventArgs e)
@@ -415,6 +423,17 @@ namespace TNM_Schema_Manager
 
         private void buttonMoveColumnRight_Click(object sender, EventArgs e)
         {
+            if (dataGridViewTableColumns.SelectedCells.Count == 0)
+                return;
+
+            int colIndex = dataGridViewTableColumns.SelectedCells[0].ColumnIndex;
+            if (colIndex == dataGridViewTableColumns.Columns.Count - 1)
+                return;
+            // Moving a column right is moving its right neighbour left; the moved column is then
+            // reselected at its new position.
+            dataGridViewTableColumns[colIndex + 1, 0].Selected = true;
+            buttonMoveColumnLeft_Click(sender, e);
+            dataGridViewTableColumns[colIndex + 1, 0].Selected = true;
         }
 
         /// <summary>
@@ -764,6 +783,19 @@ namespace TNM_Schema_Manager
             if (dataGridViewTableContent.SelectedCells.Count == 0)
             {
             }
+
+            // Each copy goes below its row. Rows are copied from the bottom up, so the rows above
+            // keep their indexes.
+            List<int> rowIndexes = new List<int>();
+            foreach (DataGridViewCell cell in dataGridViewTableContent.SelectedCells)
+                if (!rowIndexes.Contains(cell.RowIndex))
+                    rowIndexes.Add(cell.RowIndex);
+            rowIndexes.Sort();
+            rowIndexes.Reverse();
+            foreach (int rowIndex in rowIndexes)
+                codesList.Insert(rowIndex + 1, new List<String>(codesList[rowIndex]));
+
+            UpdateContentGrid();
         }
 
         /// <summary>
