@@ -504,7 +504,13 @@ namespace TNM_Schema_Manager
             UpdateFormStatus();
         }
 
-        private void GetRoleAndDiagnosisModeFromTableName(string tableName, ref TNM_Staging.TNMTableRole role, ref TNM_Staging.DiagnosisMode mode)
+        /// <summary>
+        /// The table names that GetRoleAndDiagnosisModeFromTableName knows.
+        /// </summary>
+        internal static readonly string[] tableNames = { "Clinical T", "Clinical N", "Clinical M", "Pathologic T", "Pathologic N", "Pathologic M",
+            "Clinical Stage Group", "Pathologic Stage Group", "Derived Clinical Stage Group", "Derived Pathologic Stage Group", "Extra Table" };
+
+        internal static void GetRoleAndDiagnosisModeFromTableName(string tableName, ref TNM_Staging.TNMTableRole role, ref TNM_Staging.DiagnosisMode mode)
         {
             if (tableName == "Clinical T")
             {
@@ -720,6 +726,8 @@ namespace TNM_Schema_Manager
                 return;
             TNM_Staging.TNMSchema schema = SchemaMaster.instance.masterSchemaList[comboBoxSchema.SelectedIndex];
             schema.chapterNumber = textBoxTNMChapter.Text;
+            schema.IsModified = true;
+            UpdateFormStatus();
         }
 
         private void buttonImportFile_Click(object sender, EventArgs e)
@@ -777,6 +785,33 @@ namespace TNM_Schema_Manager
 
         private void TNMCodesToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            UnmappedTableRolesForm form = new UnmappedTableRolesForm();
+            form.Text = "Invalid TNM Codes";
+            form.dataGridView.Columns[2].HeaderText = "Code";
+            foreach (TNM_Staging.TNMSchema schema in SchemaMaster.instance.masterSchemaList)
+            {
+                foreach (TNM_Staging.TNMTable table in schema.Tables)
+                {
+                    System.Collections.Generic.Dictionary<string, string> stageMap = null;
+                    if (table.Role == TNM_Staging.TNMTableRole.CLINICAL_STAGE)
+                        stageMap = TNM_Staging.GlobalData.clinicalStageMap;
+                    else if (table.Role == TNM_Staging.TNMTableRole.PATHOLOGIC_STAGE)
+                        stageMap = TNM_Staging.GlobalData.pathologicStageMap;
+                    else if (table.Role == TNM_Staging.TNMTableRole.POSTTHERAPY_STAGE)
+                        stageMap = TNM_Staging.GlobalData.posttherapyStageMap;
+                    if (stageMap == null)
+                        continue;
+                    foreach (TNM_Staging.TNMTableRow tableRow in table.Rows)
+                    {
+                        if (!stageMap.ContainsKey(tableRow.Codes[0]))
+                            form.dataGridView.Rows.Add(schema.ID, table.Title, tableRow.Codes[0]);
+                    }
+                }
+            }
+            if (form.dataGridView.Rows.Count > 0)
+                form.ShowDialog();
+            else
+                MessageBox.Show("No invalid TNM codes found.");
         }
 
         private void allowableCodesToolStripMenuItem_Click(object sender, EventArgs e)
@@ -890,10 +925,8 @@ namespace TNM_Schema_Manager
                     using (System.IO.StreamReader reader = new System.IO.StreamReader(file))
                     {
                         string fileContents = reader.ReadToEnd();
-                        byte[] b = System.Text.Encoding.UTF8.GetBytes(fileContents);
-                        System.IO.File.WriteAllBytes("C:\\Users\\Developer\\Desktop\\blahah.txt", b);
+                        writer.WriteLine("      xmlData = " + FormatXMLToCode.FormatCode(fileContents) + ";");
                     }
-                    break;
                 }
                 writer.WriteLine("   }");
                 writer.WriteLine("}");
@@ -1473,6 +1506,7 @@ namespace TNM_Schema_Manager
                 }
             }
             HistologyListsForm form = new HistologyListsForm();
+            form.siteSchemaMap = fullSchemaMap;
             form.ShowDialog();
         }
 
@@ -1505,7 +1539,7 @@ namespace TNM_Schema_Manager
 
         private void exportCDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ExportCData.WriteFiles();
+            ExportTNM8Data.WriteFiles();
         }
 
         private void textBoxSchemaComments_TextChanged(object sender, EventArgs e)
