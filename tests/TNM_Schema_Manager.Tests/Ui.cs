@@ -38,10 +38,15 @@ namespace TNM_Schema_Manager.Tests
         }
 
         /// <summary>
-        /// Runs the handler; each modal window it opens is handed to the next answer. Gives the
+        /// Runs the handler (or action); each modal window it opens is handed to the next answer. Gives the
         /// texts of the message boxes shown. A modal window with no answer left is cancelled.
         /// </summary>
         public static List<string> Click(object window, string handler, params Action<Form>[] answers)
+        {
+            return Run(() => Click(window, handler), answers);
+        }
+
+        public static List<string> Run(Action action, params Action<Form>[] answers)
         {
             List<string> messages = new List<string>();
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
@@ -65,7 +70,7 @@ namespace TNM_Schema_Manager.Tests
             timer.Start();
             try
             {
-                Click(window, handler);
+                action();
             }
             finally
             {
