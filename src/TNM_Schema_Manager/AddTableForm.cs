@@ -191,6 +191,9 @@ namespace TNM_Schema_Manager
 
         private void UpdateContentGrid()
         {
+            // Detached while the grid is rebuilt and filled from codesList, so neither ending the
+            // current edit nor filling a cell writes a value straight back into codesList.
+            dataGridViewTableContent.CellValueChanged -= new DataGridViewCellEventHandler(dataGridViewTableContent_CellValueChanged);
             dataGridViewTableContent.Rows.Clear();
             dataGridViewTableContent.Columns.Clear();
 
@@ -216,13 +219,13 @@ namespace TNM_Schema_Manager
             foreach (List<String> row in codesList)
                 dataGridViewTableContent.Rows.Add();
 
-            // Detached while cells are filled from codesList, so the handler does not write each
-            // value straight back into codesList.
-            dataGridViewTableContent.CellValueChanged -= new DataGridViewCellEventHandler(dataGridViewTableContent_CellValueChanged);
             // Populate each cell in the grid with a value in the codesList
             for (int row = 0; row < codesList.Count; row++)
                 for (int col = 0; col < codesList[row].Count; col++)
                     dataGridViewTableContent[col, row].Value = codesList[row][col];
+            // The current cell went into edit mode (EditOnEnter) before it was filled; its editor
+            // takes the filled value so ending the edit can't write the old empty text back.
+            dataGridViewTableContent.RefreshEdit();
 
             dataGridViewTableContent.CellValueChanged += new DataGridViewCellEventHandler(dataGridViewTableContent_CellValueChanged);
         }
@@ -394,10 +397,16 @@ namespace TNM_Schema_Manager
             int colIndex = dataGridViewTableColumns.SelectedCells[0].ColumnIndex;
             if (colIndex == 0)
                 return;
-            // Swaps Tags and header texts instead of moving grid columns, so grid column Names
-            // stay where they are. For example, A,B,C with C selected becomes A,C,B.
-            int leftIndex = colIndex - 1;
+            // For example, A,B,C with C selected becomes A,C,B.
+            SwapColumns(colIndex - 1, colIndex, colIndex - 1);
+        }
 
+        /// <summary>
+        /// Swaps Tags and header texts instead of moving grid columns, so grid column Names stay
+        /// where they are, then selects the moved column at selectIndex.
+        /// </summary>
+        private void SwapColumns(int leftIndex, int colIndex, int selectIndex)
+        {
             TNMTableColumn leftColumn = (TNMTableColumn)dataGridViewTableColumns.Columns[leftIndex].Tag;
             TNMTableColumn col = (TNMTableColumn)dataGridViewTableColumns.Columns[colIndex].Tag;
 
@@ -417,7 +426,8 @@ namespace TNM_Schema_Manager
             }
 
             // Reselects the moved column at its new position so the detail controls follow it.
-            dataGridViewTableColumns[leftIndex, 0].Selected = true;
+            dataGridViewTableColumns.ClearSelection();
+            dataGridViewTableColumns[selectIndex, 0].Selected = true;
             UpdateContentGrid();
         }
 
@@ -429,11 +439,7 @@ namespace TNM_Schema_Manager
             int colIndex = dataGridViewTableColumns.SelectedCells[0].ColumnIndex;
             if (colIndex == dataGridViewTableColumns.Columns.Count - 1)
                 return;
-            // Moving a column right is moving its right neighbour left; the moved column is then
-            // reselected at its new position.
-            dataGridViewTableColumns[colIndex + 1, 0].Selected = true;
-            buttonMoveColumnLeft_Click(sender, e);
-            dataGridViewTableColumns[colIndex + 1, 0].Selected = true;
+            SwapColumns(colIndex, colIndex + 1, colIndex + 1);
         }
 
         /// <summary>
@@ -913,8 +919,8 @@ namespace TNM_Schema_Manager
             radioButtonColumnIndexedYes.CheckedChanged += new EventHandler(radioButtonColumnIndexedYes_CheckedChanged);
             radioButtonColumnReturnNo.CheckedChanged += new EventHandler(radioButtonColumnReturnNo_CheckedChanged);
             radioButtonColumnReturnYes.CheckedChanged += new EventHandler(radioButtonColumnReturnYes_CheckedChanged);
-            dataGridViewTableContent.CellValueChanged += new DataGridViewCellEventHandler(dataGridViewTableContent_CellValueChanged);
-
+            // UpdateContentGrid has attached CellValueChanged again; a second attach would leave it
+            // attached through the next rebuild.
         }
 
         /// <summary>
