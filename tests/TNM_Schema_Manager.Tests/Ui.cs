@@ -39,7 +39,8 @@ namespace TNM_Schema_Manager.Tests
 
         /// <summary>
         /// Runs the handler (or action); each modal window it opens is handed to the next answer. Gives the
-        /// texts of the message boxes shown. A modal window with no answer left is cancelled.
+        /// texts of the message boxes shown. A modal window with no answer left, or whose answer
+        /// fails, is cancelled and the failure thrown.
         /// </summary>
         public static List<string> Click(object window, string handler, params Action<Form>[] answers)
         {
@@ -51,6 +52,7 @@ namespace TNM_Schema_Manager.Tests
             List<string> messages = new List<string>();
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
             HashSet<Form> answered = new HashSet<Form>();
+            Exception failure = null;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += (sender, e) =>
@@ -62,10 +64,21 @@ namespace TNM_Schema_Manager.Tests
                 FieldInfo text = modal.GetType().GetField("msgbox_text", Members);
                 if (text != null)
                     messages.Add((string)text.GetValue(modal));
-                if (queue.Count > 0)
-                    queue.Dequeue()(modal);
-                else
-                    modal.DialogResult = DialogResult.Cancel;
+                Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : f => { throw new InvalidOperationException("No answer for " + f.Text); };
+                // Answered from the modal window's own message loop: Mono does not tick a timer
+                // again while its Tick runs, so a window the answer opens would go unanswered.
+                modal.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        answer(modal);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = failure ?? ex;
+                        modal.DialogResult = DialogResult.Cancel;
+                    }
+                }));
             };
             timer.Start();
             try
@@ -77,6 +90,8 @@ namespace TNM_Schema_Manager.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
             return messages;
         }
 
