@@ -135,13 +135,15 @@ namespace TNM_Schema_Manager.Tests
         }
 
         /// <summary>
-        /// The non-modal window of type T that a handler showed, closed.
+        /// The rows of the grid of the non-modal window of type T that a handler showed, which is
+        /// then closed.
         /// </summary>
-        public static T Shown<T>() where T : Form
+        public static List<string[]> ShownRows<T>(string grid) where T : Form
         {
             T form = Application.OpenForms.OfType<T>().Last();
+            List<string[]> rows = Rows(Get<DataGridView>(form, grid));
             form.Close();
-            return form;
+            return rows;
         }
 
         public static List<string[]> Rows(DataGridView grid)
