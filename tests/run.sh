@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 dotnet build tests/TNM_Schema_Manager.Tests -nologo -v q
 python3 stubs/webservice.py 8642 &
 server=$!
-trap 'kill $server' EXIT
+trap 'kill $server 2>/dev/null || true' EXIT
 sleep 1
 cd tests/TNM_Schema_Manager.Tests/bin/Debug/net48
 MONO_IOMAP=all xvfb-run -a mono xunit.console.exe TNM_Schema_Manager.Tests.dll -parallel none "$@"

@@ -1655,6 +1655,12 @@ namespace TNM_Schema_Manager
             ImportAJCCWebserviceForm form = new ImportAJCCWebserviceForm();
             if (form.ShowDialog() == DialogResult.OK || form.wasImported == true)
             {
+                // An import of all schemas appends the ones that are new to the list.
+                for (int i = comboBoxSchema.Items.Count; i < SchemaMaster.instance.masterSchemaList.Count; ++i)
+                {
+                    TNM_Staging.TNMSchema newSchema = SchemaMaster.instance.masterSchemaList[i];
+                    comboBoxSchema.Items.Add(newSchema.Title + " (" + newSchema.webID + ") (" + newSchema.schemaID + ")");
+                }
                 if (comboBoxSchema.SelectedIndex < 0)
                     return;
 

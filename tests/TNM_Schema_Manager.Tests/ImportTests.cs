@@ -32,6 +32,8 @@ namespace TNM_Schema_Manager.Tests
                 var messages = Ui.Click(form, "aJCCWebContentToolStripMenuItem_Click",
                     ImportAJCC(d => Ui.Get<RadioButton>(d, "radioButtonAllSchemas").Checked = true), Ui.Press(DialogResult.OK));
                 Assert.Equal(new[] { "Import finished." }, messages);
+                Assert.Equal(new[] { "Colon and Rectum (colon_rectum) (20)", "Lung (lung) (36)", "Breast (breast) (48)" },
+                    Ui.Get<ComboBox>(form, "comboBoxSchema").Items.Cast<string>());
             }
 
             List<TNMSchema> schemas = SchemaMaster.instance.masterSchemaList;
