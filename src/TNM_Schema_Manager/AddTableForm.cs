@@ -45,6 +45,9 @@ namespace TNM_Schema_Manager
         public AddTableForm()
         {
             InitializeComponent();
+            // The designer (and CancelButton) give Cancel the DialogResult Cancel, which would close
+            // the dialog whatever the user answers; its handler closes the dialog itself.
+            buttonCancel.DialogResult = DialogResult.None;
 
             // fill up the comboBoxTNMTableRole
             comboBoxTNMTableRole.Items.Add(new ComboBoxItem("Clinical T", TNMTableRole.CLINICAL_T));
@@ -350,7 +353,8 @@ namespace TNM_Schema_Manager
             if (dataGridViewTableColumns.Rows.Count == 0)
                 dataGridViewTableColumns.Rows.Add();
 
-            // select the new column
+            // select the new column; Mono keeps the cell selected before beside it unless cleared
+            dataGridViewTableColumns.ClearSelection();
             dataGridViewTableColumns[dataGridViewTableColumns.Columns.Count - 1, 0].Selected = true;
             // Selecting the new header cell has already fired SelectionChanged, which loads the
             // new column into the detail controls.
@@ -856,13 +860,22 @@ namespace TNM_Schema_Manager
                 radioButtonNeither.Checked = true;
 
             // Selecting the role fires the role handler, which is still attached. It may override
-            // the diagnosis mode set above and set the lookup type.
+            // the diagnosis mode set above; the table's own lookup type is loaded after it.
             for (int i = 0; i < comboBoxTNMTableRole.Items.Count; i++)
             {
                 ComboBoxItem item = (ComboBoxItem)comboBoxTNMTableRole.Items[i];
                 if ((TNMTableRole)item.Value == table.Role)
                 {
                     comboBoxTNMTableRole.SelectedIndex = i;
+                    break;
+                }
+            }
+            for (int i = 0; i < comboBoxTableLookupType.Items.Count; i++)
+            {
+                ComboBoxItem item = (ComboBoxItem)comboBoxTableLookupType.Items[i];
+                if ((TableLookupType)item.Value == table.LookupType)
+                {
+                    comboBoxTableLookupType.SelectedIndex = i;
                     break;
                 }
             }
@@ -948,6 +961,10 @@ namespace TNM_Schema_Manager
         private void Save()
         {
             UpdateTableFromControls();
+            // SchemaMaster.Save writes only the schemas marked modified.
+            foreach (TNMSchema schema in SchemaMaster.instance.masterSchemaList)
+                if (schema.Tables.Contains(table))
+                    schema.IsModified = true;
 
             try
             {
@@ -996,6 +1013,7 @@ namespace TNM_Schema_Manager
             DialogResult result = MessageBox.Show("Do you want to exit and discard your changes?", "", MessageBoxButtons.YesNo);
             if (result == DialogResult.No)
                 return;
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void buttonSaveContent_Click(object sender, EventArgs e)

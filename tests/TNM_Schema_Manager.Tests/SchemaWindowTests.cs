@@ -238,6 +238,33 @@ namespace TNM_Schema_Manager.Tests
         }
 
         [Fact]
+        public void CancelAnsweredNoKeepsTheTableDialogOpenAndYesDiscardsTheEdits()
+        {
+            TNMSchema lung = Work.Schema("lung", "36", "Lung");
+            Work.Start(lung);
+            string stillShown = null;
+            // Ticks once the dialog's own loop runs again, after a close it was told of would have happened.
+            Timer afterNo = new Timer();
+            afterNo.Interval = 50;
+            using (Form1 form = Work.MainWindow(0))
+                Ui.Click(form, "buttonModifyTable_Click", Ui.With<AddTableForm>(d =>
+                {
+                    Ui.Get<TextBox>(d, "textBoxTableTitle").Text = "kept";
+                    Ui.Get<Button>(d, "buttonCancel").PerformClick();
+                    afterNo.Tick += (sender, e) =>
+                    {
+                        afterNo.Stop();
+                        stillShown = d.Visible ? Ui.Get<TextBox>(d, "textBoxTableTitle").Text : "closed";
+                        Ui.Get<Button>(d, "buttonCancel").PerformClick();
+                    };
+                    afterNo.Start();
+                }), Ui.Press(DialogResult.No), Ui.Press(DialogResult.Yes));
+            afterNo.Dispose();
+            Assert.Equal("kept", stillShown);
+            Assert.Equal("Clinical T", lung.Tables[0].Title);
+        }
+
+        [Fact]
         public void CopyTableCopiesIntoAnotherSchemaUnderAnotherTemplateName()
         {
             TNMSchema lung = Work.Schema("lung", "36", "Lung");

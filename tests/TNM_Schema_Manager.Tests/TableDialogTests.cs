@@ -80,6 +80,34 @@ namespace TNM_Schema_Manager.Tests
         }
 
         [Fact]
+        public void AddedColumnIsTheOneDeleteColumnRemoves()
+        {
+            TNMTable table = AbcTable();
+            using (AddTableForm form = Open(table))
+            {
+                Select(Ui.Get<DataGridView>(form, "dataGridViewTableColumns"), 0, 0);
+                Ui.Click(form, "buttonAddColumn_Click");
+                Ui.Click(form, "buttonDeleteColumn_Click");
+                Ui.Click(form, "buttonFinish_Click");
+            }
+            Assert.Equal(new[] { "A", "B", "C" }, table.Columns.Select(c => c.Title));
+        }
+
+        [Fact]
+        public void FinishKeepsTheTablesLookupTypeWhereTheRoleSetsNone()
+        {
+            TNMTable table = Work.Table("Extra Table", TNMTableRole.EXTRA, new[] { "Code" }, new[] { "" });
+            table.LookupType = TableLookupType.TwoD;
+            using (AddTableForm form = Open(table))
+            {
+                Ui.Get<DataGridView>(form, "dataGridViewTableContent")[0, 0].Value = "1";
+                Ui.Click(form, "buttonFinish_Click");
+            }
+            Assert.Equal("1", table.Rows[0].Codes[0]);
+            Assert.Equal(TableLookupType.TwoD, table.LookupType);
+        }
+
+        [Fact]
         public void NotesAreAddedEditedAndDeletedInStepWithTheNoteList()
         {
             TNMTable table = AbcTable();
@@ -118,7 +146,6 @@ namespace TNM_Schema_Manager.Tests
             using (AddTableForm form = Open(lung.Tables[0]))
             {
                 Ui.Get<TextBox>(form, "textBoxTableSubtitle").Text = "saved subtitle";
-                lung.IsModified = true;
                 Assert.Equal(new[] { "Save was successful." }, Ui.Click(form, "buttonSaveContent_Click", Ui.Press(DialogResult.OK)));
             }
             Assert.Equal("saved subtitle", Work.Restart().masterSchemaList[0].Tables[0].Subtitle);
