@@ -607,6 +607,8 @@ namespace TNM_Schema_Manager
             string destTableName = (string)form.comboBoxDestinationTable.SelectedItem;
 
             TNM_Staging.TNMTable newTable = new TNM_Staging.TNMTable(sourceTable);
+            // The copy constructor keeps the source's ID; a copied table is a table of its own.
+            newTable.ID = Guid.NewGuid().ToString();
             newTable.Title = destTableName;
             GetRoleAndDiagnosisModeFromTableName(destTableName, ref newTable.Role, ref newTable.DiagnosisMode);
 

@@ -290,6 +290,7 @@ namespace TNM_Schema_Manager.Tests
                 Assert.Equal(TNMTableRole.PATHOLOGIC_T, copy.Role);
                 Assert.Equal(lung.Tables[0].Rows.Select(r => r.Codes), copy.Rows.Select(r => r.Codes));
                 Assert.NotSame(lung.Tables[0].Rows[0], copy.Rows[0]);
+                Assert.NotEqual(lung.Tables[0].ID, copy.ID);
                 Assert.Equal("Clinical T", lung.Tables[0].Title);
                 Assert.True(breast.IsModified);
             }
