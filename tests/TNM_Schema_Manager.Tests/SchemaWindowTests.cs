@@ -304,6 +304,10 @@ namespace TNM_Schema_Manager.Tests
             table.Notes.Add("Note 1:\r\n\ta note with a back\\slash");
             table.Notes.Add("");
             table.Rows[1].Codes[2] = "two\tlines\nhere";
+            table.LookupType = TableLookupType.StageD;
+            table.Columns[1].IndexVar = DataElement.CLINICAL_T;
+            table.Columns[1].IsIndexed = table.Columns[1].IsReturnValue = true;
+            table.Columns[1].Values.AddRange(new[] { new ColRange(1), new ColRange(3, 5) });
             Work.Start(lung);
             using (Form1 form = Work.MainWindow(0))
             {
@@ -325,7 +329,10 @@ namespace TNM_Schema_Manager.Tests
                 Assert.Equal(table.Title, imported.Title);
                 Assert.Equal(TNMTableRole.CLINICAL_T, imported.Role);
                 Assert.Equal(table.Notes, imported.Notes);
-                Assert.Equal(table.Columns.Select(c => c.Title), imported.Columns.Select(c => c.Title));
+                Assert.Equal(TableLookupType.StageD, imported.LookupType);
+                System.Func<TNMTableColumn, string> settings = c => string.Join(" ", c.Title, c.IsDescription, c.IndexVar, c.IsIndexed,
+                    c.IsReturnValue, string.Join(",", c.Values.Select(v => v.Low + ":" + v.High)));
+                Assert.Equal(table.Columns.Select(settings), imported.Columns.Select(settings));
                 Assert.Equal(table.Rows.Select(r => r.Codes), imported.Rows.Select(r => r.Codes));
             }
         }
