@@ -927,7 +927,8 @@ namespace TNM_Schema_Manager
                     using (System.IO.StreamReader reader = new System.IO.StreamReader(file))
                     {
                         string fileContents = reader.ReadToEnd();
-                        writer.WriteLine("      xmlData = " + FormatXMLToCode.FormatCode(fileContents) + ";");
+                        // FormatCode writes one literal a line, as C++ joins them; C# needs a + between them.
+                        writer.WriteLine("      xmlData = " + FormatXMLToCode.FormatCode(fileContents).Replace("\"\r\n\"", "\" +\r\n\"") + ";");
                     }
                 }
                 writer.WriteLine("   }");

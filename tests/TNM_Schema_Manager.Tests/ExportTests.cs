@@ -87,6 +87,9 @@ namespace TNM_Schema_Manager.Tests
             Assert.Equal(2, code.Split(new[] { "      xmlData = \"<?xml" }, System.StringSplitOptions.None).Length - 1);
             Assert.Contains("<Title>Breast</Title>", code);
             Assert.Contains("Stage one", code);
+            var compiled = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromFile(
+                new System.CodeDom.Compiler.CompilerParameters(new[] { typeof(SchemaMaster).Assembly.Location }), InDir("schema_data.cs"));
+            Assert.Empty(compiled.Errors.Cast<System.CodeDom.Compiler.CompilerError>().Where(e => !e.IsWarning).Select(e => e.ToString()));
         }
 
         [Fact]
