@@ -692,9 +692,15 @@ namespace TNM_Schema_Manager
             if (System.IO.File.Exists(SchemaMaster.instance.FileName))
                 System.IO.File.Copy(SchemaMaster.instance.FileName, SchemaMaster.instance.FileName + ".bak", true);
 
-            SchemaMaster.instance.Save();
-
-            MessageBox.Show("Save successful.");
+            try
+            {
+                SchemaMaster.instance.Save();
+                MessageBox.Show("Save successful.");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Save failed: " + ex.Message);
+            }
             UpdateFormStatus();
         }
 
@@ -1376,7 +1382,15 @@ namespace TNM_Schema_Manager
                     }
                 }
                 string file = System.IO.Path.Combine(dir, schema.FileName());
-                newSchema.Save(file);
+                try
+                {
+                    newSchema.Save(file);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Export failed: " + ex.Message);
+                    return;
+                }
             }
         }
 
@@ -1732,7 +1746,15 @@ namespace TNM_Schema_Manager
                 }
                 else if (result == DialogResult.Yes)
                 {
-                    SchemaMaster.instance.Save();
+                    try
+                    {
+                        SchemaMaster.instance.Save();
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show("Save failed: " + ex.Message);
+                        e.Cancel = true;
+                    }
                 }
             }
         }

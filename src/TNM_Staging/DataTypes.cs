@@ -314,43 +314,27 @@ namespace TNM_Staging
         {
 			var ser = new DataContractSerializer(typeof(TNMSchema));
 
-			// create Output subdir if it does not exists
-			string dirName = Path.GetDirectoryName(fileName);
-			// If the folder cannot be created the schema is not saved and its modified flags stay
-			// set.
-			try
-			{
-				if (!Directory.Exists(dirName))
-					Directory.CreateDirectory(dirName);
-			}
-			catch (Exception)
-			{
-				return;
-			}
-
-			// Flags are cleared before the write, so a failed write still leaves the schema and
-			// its tables marked unmodified.
-			IsModified = false;
-            foreach (TNMTable t in Tables)
-            {
-                t.IsModified = false;
-            }
+			// create Output subdir if it does not exists; a plain file name is in the current folder
+			string dirName = Path.GetDirectoryName(Path.GetFullPath(fileName));
+			// A folder that cannot be created, or a failed write, throws to the caller, and the
+			// schema and its tables stay marked modified.
+			if (!Directory.Exists(dirName))
+				Directory.CreateDirectory(dirName);
 
             var settings = new XmlWriterSettings();
             settings.Indent = true;
             // Entitizing line breaks keeps newlines inside notes and comments intact when the file
             // is read back.
             settings.NewLineHandling = NewLineHandling.Entitize;
-            try
+            using (var writer = XmlWriter.Create(fileName, settings))
             {
-
-                using (var writer = XmlWriter.Create(fileName, settings))
-                {
-                    ser.WriteObject(writer, this);
-                }
+                ser.WriteObject(writer, this);
             }
-            catch (Exception)
+
+			IsModified = false;
+            foreach (TNMTable t in Tables)
             {
+                t.IsModified = false;
             }
         }
 
@@ -364,7 +348,7 @@ namespace TNM_Staging
 			{
 				// FileMode.Open on an existing file; any read or cast failure is turned into a
 				// null result, the same as a missing file.
-				using (var stream = new FileStream(fileName, FileMode.Open))
+				using (var stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
 				{
 					var reader = XmlDictionaryReader.CreateTextReader(stream, new XmlDictionaryReaderQuotas());
 					// The true argument makes the reader check that the root element matches the
@@ -402,7 +386,7 @@ namespace TNM_Staging
 		{
 			// ensure that any version of the schema does not have a null Comments
 			if (Comments == null)
-				Comments = "";
+				_comments = "";
 
 			// ensure that the intermediate variable map exists
 			if (IntermediateVarMap == null)

@@ -69,58 +69,52 @@ namespace TNM_Staging
             foreach (TNMSchema eodSchema in eodSchemaList)
                 eodSchemaFileNames.Add(eodSchema.FileName());
 
-            // Any exception, from a schema save or the work-file write, is swallowed. Callers get
-            // no signal that the save failed, and schema files written before the failure stay
-            // written.
-            try
+            // Any exception, from a schema save or the work-file write, reaches the caller; schema
+            // files written before the failure stay written, and the schemas not yet written stay
+            // marked modified.
+            string path = "";
+            path = System.IO.Path.GetDirectoryName(fileName);
+            path = System.IO.Path.Combine(path, "Schemas");
+            // Only schemas with IsModified set are written back. Unchanged schema files on
+            // disk are left as they are.
+            foreach (TNMSchema schema in schemaList)
             {
-                string path = "";
-                path = System.IO.Path.GetDirectoryName(fileName);
-                path = System.IO.Path.Combine(path, "Schemas");
-                // Only schemas with IsModified set are written back. Unchanged schema files on
-                // disk are left as they are.
-                foreach (TNMSchema schema in schemaList)
+                if(schema.IsModified)
                 {
-                    if(schema.IsModified)
-                    {
-                        string schemaFilePath = System.IO.Path.Combine(path, schema.FileName());
-                        schema.Save(schemaFilePath);
-                    }                    
-                }
-
-                path = System.IO.Path.GetDirectoryName(fileName);
-                path = System.IO.Path.Combine(path, "EOD_Schemas");
-                foreach (TNMSchema eodSchema in eodSchemaList)
-                {
-                    if (eodSchema.IsModified)
-                    {
-                        string schemaFilePath = System.IO.Path.Combine(path, eodSchema.FileName());
-                        eodSchema.Save(schemaFilePath);
-                    }
-                }
-
-
-                DataContractSerializer ser = new DataContractSerializer(typeof(TNM_Work));
-
-                // Creates the work file's folder if needed. The Schemas and EOD_Schemas folders
-                // are not created here.
-                string directory = System.IO.Path.GetDirectoryName(fileName);
-                if (!System.IO.Directory.Exists(directory))
-                    System.IO.Directory.CreateDirectory(directory);
-
-                XmlWriterSettings writerSettings ;
-                writerSettings = new XmlWriterSettings
-                {
-                    Indent = true
-                };
-                using (XmlWriter writer = XmlWriter.Create(fileName, writerSettings))
-                {
-                    ser.WriteObject(writer, this);
-                } 
+                    string schemaFilePath = System.IO.Path.Combine(path, schema.FileName());
+                    schema.Save(schemaFilePath);
+                }                    
             }
-            catch (Exception)
+
+            path = System.IO.Path.GetDirectoryName(fileName);
+            path = System.IO.Path.Combine(path, "EOD_Schemas");
+            foreach (TNMSchema eodSchema in eodSchemaList)
             {
+                if (eodSchema.IsModified)
+                {
+                    string schemaFilePath = System.IO.Path.Combine(path, eodSchema.FileName());
+                    eodSchema.Save(schemaFilePath);
+                }
             }
+
+
+            DataContractSerializer ser = new DataContractSerializer(typeof(TNM_Work));
+
+            // Creates the work file's folder if needed. The Schemas and EOD_Schemas folders
+            // are not created here.
+            string directory = System.IO.Path.GetDirectoryName(fileName);
+            if (!System.IO.Directory.Exists(directory))
+                System.IO.Directory.CreateDirectory(directory);
+
+            XmlWriterSettings writerSettings ;
+            writerSettings = new XmlWriterSettings
+            {
+                Indent = true
+            };
+            using (XmlWriter writer = XmlWriter.Create(fileName, writerSettings))
+            {
+                ser.WriteObject(writer, this);
+            } 
         }
         /// <summary>
         /// Runs after deserialization. The constructor is not called then, so eodSchemaFileNames,
@@ -341,7 +335,7 @@ namespace TNM_Staging
             DataContractSerializer ser = new DataContractSerializer(typeof(TNM_Work));
             try
             {
-                using (FileStream fs = new FileStream(fileName, FileMode.Open))
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     // Default quotas are used, so very large work files can fail to read and make
                     // Load return null.

@@ -109,6 +109,19 @@ namespace TNM_Schema_Manager.Tests
             Assert.Equal(new[] { "kept note" }, unlicensed.Tables[2].Notes);
             Assert.Equal("Tumor one", lung.Tables[0].Rows[0].Codes[2]);
             Assert.Single(lung.Tables[0].Notes);
+
+            // A folder that can't be made: the export says so.
+            Directory.Delete(InDir("UnlicensedData"), true);
+            File.WriteAllText(InDir("UnlicensedData"), "a file where the UnlicensedData folder goes");
+            try
+            {
+                using (Form1 form = Work.MainWindow(0))
+                    Assert.StartsWith("Export failed: ", Ui.Click(form, "exportUnlicensedDataToolStripMenuItem_Click", Ui.Press(DialogResult.OK)).Single());
+            }
+            finally
+            {
+                File.Delete(InDir("UnlicensedData"));
+            }
         }
 
         [Fact]

@@ -40,6 +40,11 @@ namespace TNM_Schema_Manager.Tests
             Assert.Equal(DataElement.ER, loaded.DataItem);
             Assert.False(loaded.IsModified);
             Assert.Equal("Lung EOD", restarted.eodSchemaList.Single().Title);
+
+            // A plain file name is saved in the current folder.
+            schema.Save("plain.txt");
+            Assert.Equal("Lung", TNMSchema.Load(Path.GetFullPath("plain.txt")).Title);
+            File.Delete("plain.txt");
         }
 
         [Fact]

@@ -414,6 +414,16 @@ namespace TNM_Schema_Manager.Tests
             Assert.Equal(new[] { "lung" }, restarted.masterSchemaList.Select(s => s.webID));
             Assert.Equal("second", restarted.masterSchemaList[0].chapterNumber);
             Assert.Equal(lung.Tables[0].Rows.Select(r => r.Codes), restarted.masterSchemaList[0].Tables[0].Rows.Select(r => r.Codes));
+
+            // A schema file that can't be written: the save says so, and the schema stays modified.
+            File.Delete(InDir(Path.Combine("Schemas", "lung.txt")));
+            Directory.CreateDirectory(InDir(Path.Combine("Schemas", "lung.txt")));
+            using (Form1 form = Work.MainWindow(0))
+            {
+                Ui.Get<TextBox>(form, "textBoxTNMChapter").Text = "third";
+                Assert.StartsWith("Save failed: ", Ui.Click(form, "saveToolStripMenuItem_Click", Ui.Press(DialogResult.OK)).Single());
+                Assert.True(restarted.masterSchemaList[0].IsModified);
+            }
         }
 
         [Fact]
@@ -428,6 +438,13 @@ namespace TNM_Schema_Manager.Tests
             Assert.Equal(new[] { "You have unsaved work.  Do you want to save?" }, messages);
             Assert.False(form.IsDisposed);
             Assert.False(File.Exists(InDir("saved_data.txt")));
+
+            // A save that fails keeps the window open.
+            Directory.CreateDirectory(InDir(Path.Combine("Schemas", "lung.txt")));
+            messages = Ui.Run(form.Close, Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK));
+            Assert.StartsWith("Save failed: ", messages[1]);
+            Assert.False(form.IsDisposed);
+            Directory.Delete(InDir(Path.Combine("Schemas", "lung.txt")));
 
             Ui.Run(form.Close, Ui.Press(DialogResult.Yes));
             Assert.True(form.IsDisposed);
