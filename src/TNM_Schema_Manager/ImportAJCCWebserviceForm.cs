@@ -106,6 +106,11 @@ namespace TNM_Schema_Manager
                 // A single import only merges into a schema already in the master list with this
                 // web ID. This path never adds a schema and ignores Overwrite All.
                 TNMSchema tempSchema = AJCC_Webservice.GetAJCCSchema(webID, props, timestamp, options);
+                if (tempSchema == null)
+                {
+                    MessageBox.Show("The web service returned no schema for " + webID + ".");
+                    return;
+                }
                 tempSchema._isModified = true;
 
                 for (int i = 0; i < SchemaMaster.instance.masterSchemaList.Count; ++i)

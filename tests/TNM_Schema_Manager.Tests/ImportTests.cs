@@ -57,6 +57,14 @@ namespace TNM_Schema_Manager.Tests
             Work.Start(Work.Schema("breast", "48", "Breast"), lung);
             using (Form1 form = Work.MainWindow(0))
             {
+                // A schema the service doesn't have is reported, and nothing is imported.
+                Assert.Equal(new[] { "The web service returned no schema for no_such_schema." }, Ui.Click(form, "aJCCWebContentToolStripMenuItem_Click", ImportAJCC(d =>
+                {
+                    Ui.Get<List<string>>(d, "webIDs")[1] = "no_such_schema";
+                    Ui.Get<ComboBox>(d, "comboBoxSchemas").SelectedIndex = 1;
+                    Ui.Get<CheckBox>(d, "checkBoxClinical").Checked = true;
+                }), Ui.Press(DialogResult.OK)));
+
                 Ui.Click(form, "aJCCWebContentToolStripMenuItem_Click", ImportAJCC(d =>
                 {
                     Ui.Get<ComboBox>(d, "comboBoxSchemas").SelectedIndex = 1;
