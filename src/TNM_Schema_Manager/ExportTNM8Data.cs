@@ -32,18 +32,21 @@ namespace TNM_Schema_Manager
             // equal its index.
             Dictionary<int, string> tableOldIDToName = new Dictionary<int, string>();
 
-            // Any exception, including a missing "C Files" directory, is swallowed silently. The
-            // writers are then left open and no completion message appears.
+            // Any exception, including a missing "C Files" directory, is shown in place of the
+            // completion message, and the writers opened so far are closed.
+            StreamWriter schemawriter = null;
+            StreamWriter tablewriter = null;
+            StreamWriter arraywriter = null;
             try
             {
                 string exeDir = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
                 string planDir = Path.Combine(exeDir, "C Files");
                 // schema_data.cpp will contain staging schema definitions
-                StreamWriter schemawriter = new StreamWriter(Path.Combine(planDir, "schema_data.cpp"));
+                schemawriter = new StreamWriter(Path.Combine(planDir, "schema_data.cpp"));
                 // table_data.cpp will contain table definitions
-                StreamWriter tablewriter = new StreamWriter(Path.Combine(planDir, "table_data.cpp"));
+                tablewriter = new StreamWriter(Path.Combine(planDir, "table_data.cpp"));
                 // row_data.h will contain the definitions of the rows of the tables
-                StreamWriter arraywriter = new StreamWriter(Path.Combine(planDir, "row_data.h"));
+                arraywriter = new StreamWriter(Path.Combine(planDir, "row_data.h"));
                 // schema_data.cpp only includes schema_data.h here, so any other declarations it
                 // needs must come through that header.
                 schemawriter.WriteLine("#include \"schema_data.h\"");
@@ -66,8 +69,6 @@ namespace TNM_Schema_Manager
                 // refer to.
                 WriteMasterTableArray(ref tablewriter, ref tableOldIDToName);
 
-                // This uses a relative path, unlike the writers above, so it only lands beside the
-                // other files when the working directory is the executable's directory.
                 WriteSchemaConstants(); // SEER
 
                 schemawriter.Close();
@@ -76,8 +77,19 @@ namespace TNM_Schema_Manager
 
                 MessageBox.Show("Finished exporting schema/table data to C++");
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                MessageBox.Show("Exporting schema/table data to C++ failed: " + ex.Message);
+            }
+            finally
+            {
+                // A second Close of a writer closed above does nothing.
+                if (schemawriter != null)
+                    schemawriter.Close();
+                if (tablewriter != null)
+                    tablewriter.Close();
+                if (arraywriter != null)
+                    arraywriter.Close();
             }
         }
 
@@ -88,7 +100,8 @@ namespace TNM_Schema_Manager
         /// </summary>
         private static void WriteSchemaConstants()
     {
-        string path = @"C Files\schema_consts.h";
+        // Beside the other files, in the executable's folder.
+        string path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "C Files", "schema_consts.h");
         using (StreamWriter sw = new StreamWriter(path))
         {
             sw.WriteLine("#pragma once" + Environment.NewLine);
@@ -140,8 +153,8 @@ namespace TNM_Schema_Manager
 
                     string tableCode = "TNMTable " + tableName + " = {";
 
-                    // If no column's IndexVar equals DataItem, this stays -1 and the Codes lookup
-                    // below throws. The whole export is then abandoned by the catch in WriteFiles.
+                    // If no column's IndexVar equals DataItem, this stays -1 and no row is checked
+                    // for ranges.
                     int indexVar_ssdiTable = -1;
                     // hasRanges is computed here but never written to the output.
                     bool hasRanges = false;
@@ -157,7 +170,7 @@ namespace TNM_Schema_Manager
                             }
                         }
 
-                        for (int i = 0; i < table.Rows.Count; ++i)
+                        for (int i = 0; indexVar_ssdiTable >= 0 && i < table.Rows.Count; ++i)
                         {
                             int type = -1;
                             int low = -1;
@@ -375,9 +388,15 @@ namespace TNM_Schema_Manager
             exeDir = Path.Combine(exeDir, "C Files");
             string path = Path.Combine(exeDir, "schema_map_data.cpp");
             StreamWriter writer = new StreamWriter(path);
-            WriteSchemaMapHelper(ref writer, true, "schema_map_array", "tnm_discriminators", ref tnmMap, ref SchemaMaster.instance.masterSchemaList);
-            WriteSchemaMapHelper(ref writer, false, "eod_map_array", "eod_discriminators", ref eodMap, ref SchemaMaster.instance.eodSchemaList);
-            writer.Close();
+            try
+            {
+                WriteSchemaMapHelper(ref writer, true, "schema_map_array", "tnm_discriminators", ref tnmMap, ref SchemaMaster.instance.masterSchemaList);
+                WriteSchemaMapHelper(ref writer, false, "eod_map_array", "eod_discriminators", ref eodMap, ref SchemaMaster.instance.eodSchemaList);
+            }
+            finally
+            {
+                writer.Close();
+            }
         }
 
         /// <summary>

@@ -165,9 +165,32 @@ namespace TNM_Schema_Manager.Tests
 
                 foreach (string file in files)
                     File.Delete(InDir("C Files", file));
-                Ui.Click(form, "exportTNM8DataToolStripMenuItem_Click", Ui.Press(DialogResult.OK));
+                // Started from another folder, the export still writes beside the executable.
+                string startFolder = System.Environment.CurrentDirectory;
+                System.Environment.CurrentDirectory = Path.GetTempPath();
+                try
+                {
+                    Ui.Click(form, "exportTNM8DataToolStripMenuItem_Click", Ui.Press(DialogResult.OK));
+                }
+                finally
+                {
+                    System.Environment.CurrentDirectory = startFolder;
+                }
+                Assert.All(files, file => Assert.True(File.Exists(InDir("C Files", file))));
+
+                // A file that can't be written: the export says so.
+                File.Delete(InDir("C Files", "row_data.h"));
+                Directory.CreateDirectory(InDir("C Files", "row_data.h"));
+                try
+                {
+                    Assert.StartsWith("Exporting schema/table data to C++ failed: ",
+                        Ui.Click(form, "exportCDataToolStripMenuItem_Click", Ui.Press(DialogResult.OK)).Single());
+                }
+                finally
+                {
+                    Directory.Delete(InDir("C Files", "row_data.h"));
+                }
             }
-            Assert.All(files, file => Assert.True(File.Exists(InDir("C Files", file))));
         }
 
         [Fact]
