@@ -56,6 +56,9 @@ namespace TNM_Schema_Manager
             comboBoxTNMTableRole.Items.Add(new ComboBoxItem("Pathologic N", TNMTableRole.PATHOLOGIC_N));
             comboBoxTNMTableRole.Items.Add(new ComboBoxItem("Clinical M", TNMTableRole.CLINICAL_M));
             comboBoxTNMTableRole.Items.Add(new ComboBoxItem("Pathologic M", TNMTableRole.PATHOLOGIC_M));
+            comboBoxTNMTableRole.Items.Add(new ComboBoxItem("Neoadjuvant T", TNMTableRole.POSTTHERAPY_T));
+            comboBoxTNMTableRole.Items.Add(new ComboBoxItem("Neoadjuvant N", TNMTableRole.POSTTHERAPY_N));
+            comboBoxTNMTableRole.Items.Add(new ComboBoxItem("Neoadjuvant M", TNMTableRole.POSTTHERAPY_M));
             comboBoxTNMTableRole.Items.Add(new ComboBoxItem("Clinical Stage Group", TNMTableRole.CLINICAL_STAGE));
             comboBoxTNMTableRole.Items.Add(new ComboBoxItem("Pathologic Stage Group", TNMTableRole.PATHOLOGIC_STAGE));
             comboBoxTNMTableRole.Items.Add(new ComboBoxItem("Neoadjuvant Stage Group", TNMTableRole.POSTTHERAPY_STAGE));
@@ -609,12 +612,13 @@ namespace TNM_Schema_Manager
 
             if (radioButtonColumnIsSingleValue.Checked)
             {
-                // Blank input is ignored and the boxes are left as they are.
+                // Blank or non-numeric input is ignored and the boxes are left as they are.
                 if (textBoxColumnSingleValue.Text.Trim() == "")
                     return;
 
                 int low = 0;
-                int.TryParse(textBoxColumnSingleValue.Text, out low);
+                if (!int.TryParse(textBoxColumnSingleValue.Text, out low))
+                    return;
 
                 activeColumn.Values.Add(new ColRange(low));
                 listBoxColumnValues.Items.Add(textBoxColumnSingleValue.Text);
@@ -627,8 +631,8 @@ namespace TNM_Schema_Manager
 
                 int low = 0;
                 int high = 0;
-                int.TryParse(textBoxColumnLowValue.Text, out low);
-                int.TryParse(textBoxColumnHighValue.Text, out high);
+                if (!int.TryParse(textBoxColumnLowValue.Text, out low) || !int.TryParse(textBoxColumnHighValue.Text, out high))
+                    return;
 
                 activeColumn.Values.Add(new ColRange(low, high));
                 listBoxColumnValues.Items.Add(textBoxColumnLowValue.Text + " - " + textBoxColumnHighValue.Text);
@@ -947,7 +951,8 @@ namespace TNM_Schema_Manager
                 DataGridViewPaintParts.Focus | DataGridViewPaintParts.SelectionBackground);
             if (e.Value != null)
             {
-                e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, new SolidBrush(e.CellStyle.ForeColor), e.CellBounds.X, e.CellBounds.Y);
+                using (SolidBrush brush = new SolidBrush(e.CellStyle.ForeColor))
+                    e.Graphics.DrawString(e.Value.ToString(), e.CellStyle.Font, brush, e.CellBounds.X, e.CellBounds.Y);
             }
             e.Handled = true;
         }
@@ -1025,6 +1030,8 @@ namespace TNM_Schema_Manager
 
         private void buttonExportWord_Click(object sender, EventArgs e)
         {
+            // The table takes the edits first, so the document shows what the dialog shows.
+            UpdateTableFromControls();
             ExportTable(schemaName, schemaID, table);
         }
 

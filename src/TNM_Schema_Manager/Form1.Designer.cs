@@ -381,8 +381,9 @@ namespace TNM_Schema_Manager
                         ++row;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("The table could not be shown: " + ex.Message);
                 }
             }
         }
@@ -578,7 +579,7 @@ namespace TNM_Schema_Manager
             TNM_Staging.TNMSchema schema = SchemaMaster.instance.masterSchemaList[comboBoxSchema.SelectedIndex];
             TNM_Staging.TNMTable table = schema.Tables[comboBoxTables.SelectedIndex];
             AddTableForm form = new AddTableForm();
-            form.schemaName = schema.ID;
+            form.schemaName = schema.Title;
             form.schemaID = schema.ID;
             form.schemaChapter = schema.chapterNumber;
             form.table = table;

@@ -45,13 +45,20 @@ namespace TNM_Schema_Manager.Tests
                     body.Elements<Table>().Single().Elements<TableRow>().Select(r => r.InnerText));
             }
 
-            using (AddTableForm dialog = new AddTableForm())
+            // The table dialog's Export to Word writes the edits not yet saved, under the schema's title.
+            using (Form1 form = Work.MainWindow(0))
             {
-                dialog.schemaName = "lung";
-                dialog.schemaID = "lung";
-                dialog.table = lung.Tables[1];
-                Assert.Equal(new[] { "Table exported to Word." }, Ui.Click(dialog, "buttonExportWord_Click", Ui.Press(DialogResult.OK)));
+                Ui.Get<ComboBox>(form, "comboBoxTables").SelectedIndex = 1;
+                Assert.Equal(new[] { "Table exported to Word." }, Ui.Click(form, "buttonModifyTable_Click", Ui.With<AddTableForm>(d =>
+                {
+                    Ui.Get<TextBox>(d, "textBoxTableSubtitle").Text = "edited";
+                    Ui.Click(d, "buttonExportWord_Click");
+                    Ui.Click(d, "buttonFinish_Click");
+                }), Ui.Press(DialogResult.OK)));
             }
+            using (WordprocessingDocument document = WordprocessingDocument.Open(InDir("Export", "lung Clinical Stage Group.docx"), false))
+                Assert.Equal(new[] { "Lung", "Schema ID: lung", "Chapter: 36", "Clinical Stage Group", "edited" },
+                    document.MainDocumentPart.Document.Body.Elements<Paragraph>().Select(p => p.InnerText));
         }
 
         [Fact]

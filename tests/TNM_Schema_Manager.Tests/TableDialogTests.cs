@@ -105,6 +105,12 @@ namespace TNM_Schema_Manager.Tests
             }
             Assert.Equal("1", table.Rows[0].Codes[0]);
             Assert.Equal(TableLookupType.TwoD, table.LookupType);
+
+            // A post-therapy table keeps its role.
+            table = Work.Table("Post Therapy T", TNMTableRole.POSTTHERAPY_T, new[] { "Code" }, new[] { "ypT1" });
+            using (AddTableForm form = Open(table))
+                Ui.Click(form, "buttonFinish_Click");
+            Assert.Equal(TNMTableRole.POSTTHERAPY_T, table.Role);
         }
 
         [Fact]
