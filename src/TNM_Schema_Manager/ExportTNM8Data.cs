@@ -417,7 +417,6 @@ namespace TNM_Schema_Manager
             }
 
 
-            int newSchemaGroupCount = 0;
             List<List<SchemaChoice>> uniqueDiscriminatorLists = new List<List<SchemaChoice>>();
 
             string outputString = "";
@@ -443,7 +442,6 @@ namespace TNM_Schema_Manager
                 outputString = "  { ";
                 foreach (string hist in GlobalData.histList)
                 {
-                    bool notAvailable = true;
                     int outputNum = -1;
                     foreach (var group in masterMap)
                     {
@@ -454,7 +452,6 @@ namespace TNM_Schema_Manager
                             bool exists = group.siteSchemaMap.TryGetValue(site, out schemaChoices);
                             if (exists)
                             {
-                                notAvailable = false;
                                 // A choice with only disc1/disc2 empty is treated as unambiguous
                                 // even if other discriminators exist.
                                 if (schemaChoices.Count == 1 && schemaChoices[0].disc1.Count == 0 && schemaChoices[0].disc2.Count == 0)
@@ -500,7 +497,6 @@ namespace TNM_Schema_Manager
             foreach (List<SchemaChoice> candidateList in uniqueDiscriminatorLists)
             {
                 string candidateListStr = "\t{ ";
-                DataElement dataItemHeaven = DataElement.NONE;
                 string ofieldStr = "{";
                 foreach (SchemaChoice schema in candidateList)
                 {
@@ -594,7 +590,7 @@ namespace TNM_Schema_Manager
             char[] characterArray = code.ToCharArray();
             foreach (char c in characterArray)
             {
-                int value = (int)c;
+                int value = c;
                 if (value <= 127)
                 {
                     reformattedCode += c.ToString();

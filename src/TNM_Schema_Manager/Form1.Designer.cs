@@ -122,7 +122,7 @@ namespace TNM_Schema_Manager
 
             splitContainer.Panel2.Enabled = false;
 
-            int count = CSInterop.GetNumberOfSchemas();
+            CSInterop.GetNumberOfSchemas();
 
             comboBoxSchemaStatus.Items.Add("In process");
             comboBoxSchemaStatus.Items.Add("Data entry complete, ready for proofreading");
@@ -210,7 +210,6 @@ namespace TNM_Schema_Manager
             textBoxSchemaComments.Text = schema.Comments;
             textBoxSchemaComments.TextChanged += textBoxSchemaComments_TextChanged;
 
-            int statusIndex = 0;
             comboBoxSchemaStatus.SelectedIndex = (int)schema.Status;
 
             RefreshSchemaDefinitionGrid(schema.Definition);
@@ -744,15 +743,11 @@ namespace TNM_Schema_Manager
             if (comboBoxSchema.SelectedIndex < 0)
                 return;
 
-            string tableName = (string)comboBoxNewTables.SelectedItem;
-
             string exportDir = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             exportDir = System.IO.Path.Combine(exportDir, "Export");
 
             OpenFileDialog openDialog = new OpenFileDialog();
             openDialog.InitialDirectory = exportDir;
-            bool hasNote1 = true;
-            char delimiter = '\t';
             if (openDialog.ShowDialog() != DialogResult.OK)
                 return;
 
@@ -1076,7 +1071,6 @@ namespace TNM_Schema_Manager
         private void tableRolestoolStripMenuItem_Click(object sender, EventArgs e)
         {
             UnmappedTableRolesForm form = new UnmappedTableRolesForm();
-            System.Collections.Generic.List<string> columnTitles = new System.Collections.Generic.List<string>();
             foreach (TNM_Staging.TNMSchema schema in SchemaMaster.instance.masterSchemaList)
             {
                 foreach (TNM_Staging.TNMTable table in schema.Tables)
@@ -1089,7 +1083,6 @@ namespace TNM_Schema_Manager
                         {
                             if (column.IndexVar == TNM_Staging.DataElement.NONE && column.Title != "Stage")
                             {
-                                columnTitles.Add(schema.ID + " " + table.Title + "  " + column.Title);
                                 int row = form.dataGridView.Rows.Add();
                                 form.dataGridView[0, row].Value = schema.ID;
                                 form.dataGridView[1, row].Value = table.Title;
@@ -1784,7 +1777,6 @@ namespace TNM_Schema_Manager
             foreach (TNM_Staging.TNMSchema schema in SchemaMaster.instance.masterSchemaList)
             {
                 string webServID = "";
-                System.Collections.Generic.List<TNM_Staging.TNMTable> replacementTableList = new System.Collections.Generic.List<TNM_Staging.TNMTable>();
                 string site = schema.Definition[0].siteCodes[0];
                 string hist = schema.Definition[0].histologyCodes[0];
                 string sID = schema.schemaID;
@@ -1995,7 +1987,6 @@ namespace TNM_Schema_Manager
                 foreach(TNM_Staging.TNMTable table in schema.Tables)
                 {
                     TNM_Staging.DataElement tableDataElement = table.DataItem;
-                    int x;
                     if (tableDataElement == TNM_Staging.DataElement.PATHOLOGIC_T || tableDataElement == TNM_Staging.DataElement.PATHOLOGIC_N ||
                         tableDataElement == TNM_Staging.DataElement.PATHOLOGIC_M || tableDataElement == TNM_Staging.DataElement.POSTTHERAPY_T ||
                         tableDataElement == TNM_Staging.DataElement.POSTTHERAPY_N || tableDataElement == TNM_Staging.DataElement.POSTTHERAPY_M)
@@ -2034,7 +2025,7 @@ namespace TNM_Schema_Manager
                                     int prevRow;
                                     if(codes.TryGetValue(code1, out prevRow))
                                     {
-                                        for (x = 1; x < table.Columns.Count; ++x)
+                                        for (int x = 1; x < table.Columns.Count; ++x)
                                             table.Rows[i].Codes[x] = table.Rows[prevRow].Codes[x];
                                     }
                                 }

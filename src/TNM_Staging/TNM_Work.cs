@@ -72,8 +72,7 @@ namespace TNM_Staging
             // Any exception, from a schema save or the work-file write, reaches the caller; schema
             // files written before the failure stay written, and the schemas not yet written stay
             // marked modified.
-            string path = "";
-            path = System.IO.Path.GetDirectoryName(fileName);
+            string path = System.IO.Path.GetDirectoryName(fileName);
             path = System.IO.Path.Combine(path, "Schemas");
             // Only schemas with IsModified set are written back. Unchanged schema files on
             // disk are left as they are.
@@ -106,8 +105,7 @@ namespace TNM_Staging
             if (!System.IO.Directory.Exists(directory))
                 System.IO.Directory.CreateDirectory(directory);
 
-            XmlWriterSettings writerSettings ;
-            writerSettings = new XmlWriterSettings
+            XmlWriterSettings writerSettings = new XmlWriterSettings
             {
                 Indent = true
             };
@@ -170,11 +168,6 @@ namespace TNM_Staging
                 }
                 foreach (TNMSchema tnm in sList)
                 {
-                    // Only the first required data element is read, and nothing is done with it in
-                    // this method.
-                    DataElement id = DataElement.NONE;
-                    if (tnm.requiredDataElementsForSchemaSelection.Count > 0)
-                        id = tnm.requiredDataElementsForSchemaSelection[0];
                     foreach (SiteHistGrouping sg in tnm.Definition)
                     {
                         //if tnm in the schemaMap[site]
@@ -346,8 +339,7 @@ namespace TNM_Staging
                     if (wrk.schemaList == null)
                         wrk.schemaList = new List<TNMSchema>();
                     wrk.fileName = fileName;
-                    string path = "";
-                    path = System.IO.Path.GetDirectoryName(fileName);
+                    string path = System.IO.Path.GetDirectoryName(fileName);
                     path = System.IO.Path.Combine(path, "Schemas");
                     // Schema files are looked up in a Schemas folder beside the work file. Files
                     // that fail to load are skipped without notice, so the list can be shorter
