@@ -40,13 +40,13 @@ namespace TNM_Schema_Manager
             try
             {
                 string exeDir = System.IO.Path.GetDirectoryName(Application.ExecutablePath);
-                string planDir = Path.Combine(exeDir, "C Files");
+                string cFilesDir = Path.Combine(exeDir, "C Files");
                 // schema_data.cpp will contain staging schema definitions
-                schemawriter = new StreamWriter(Path.Combine(planDir, "schema_data.cpp"));
+                schemawriter = new StreamWriter(Path.Combine(cFilesDir, "schema_data.cpp"));
                 // table_data.cpp will contain table definitions
-                tablewriter = new StreamWriter(Path.Combine(planDir, "table_data.cpp"));
+                tablewriter = new StreamWriter(Path.Combine(cFilesDir, "table_data.cpp"));
                 // row_data.h will contain the definitions of the rows of the tables
-                arraywriter = new StreamWriter(Path.Combine(planDir, "row_data.h"));
+                arraywriter = new StreamWriter(Path.Combine(cFilesDir, "row_data.h"));
                 // schema_data.cpp only includes schema_data.h here, so any other declarations it
                 // needs must come through that header.
                 schemawriter.WriteLine("#include \"schema_data.h\"");
@@ -555,24 +555,24 @@ namespace TNM_Schema_Manager
                 return false;
             for (int i = 0; i < candidateList1.Count; ++i)
             {
-                SchemaChoice table1 = candidateList1[i];
-                SchemaChoice table2 = candidateList2[i];
+                SchemaChoice choice1 = candidateList1[i];
+                SchemaChoice choice2 = candidateList2[i];
                 
-                if (table1.schemaID != table2.schemaID)
+                if (choice1.schemaID != choice2.schemaID)
                     return false;
-                if (table1.disc1.Count != table2.disc1.Count)
+                if (choice1.disc1.Count != choice2.disc1.Count)
                     return false;
-                if (table1.disc2.Count != table2.disc2.Count)
+                if (choice1.disc2.Count != choice2.disc2.Count)
                     return false;
                 
-                for (int k = 0; k < table1.disc1.Count; ++k)
+                for (int k = 0; k < choice1.disc1.Count; ++k)
                 {
-                    if (table1.disc1[k] != table2.disc1[k])
+                    if (choice1.disc1[k] != choice2.disc1[k])
                         return false;
                 }
-                for (int k = 0; k < table1.disc2.Count; ++k)
+                for (int k = 0; k < choice1.disc2.Count; ++k)
                 {
-                    if (table1.disc2[k] != table2.disc2[k])
+                    if (choice1.disc2[k] != choice2.disc2[k])
                         return false;
                 }
             }

@@ -53,7 +53,7 @@ namespace TNM_Schema_Manager
         private System.Windows.Forms.ToolStripMenuItem tableRolestoolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem checkForMultipleSchemasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem viewUnmappedSitesHistologiesToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem convertCodesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem checkNote1sToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
         private System.Windows.Forms.ToolStripMenuItem exportUnlicensedDataToolStripMenuItem;
@@ -1296,7 +1296,7 @@ namespace TNM_Schema_Manager
             form.ShowDialog();
         }
 
-        private void convertCodesToolStripMenuItem_Click(object sender, EventArgs e)
+        private void checkNote1sToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Collections.Generic.List<TNM_Staging.TNMTableRole> roles = new System.Collections.Generic.List<TNM_Staging.TNMTableRole>();
             roles.Add(TNM_Staging.TNMTableRole.CLINICAL_T);
@@ -1773,7 +1773,7 @@ namespace TNM_Schema_Manager
             DiseaseIDComparer comparer = new DiseaseIDComparer();
             eodSchemaList.Sort(comparer);
 
-            System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> myDictionary = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>>();
+            System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> replacementTablesBySchema = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>>();
             foreach (TNM_Staging.TNMSchema schema in SchemaMaster.instance.masterSchemaList)
             {
                 string webServID = "";
@@ -1848,10 +1848,10 @@ namespace TNM_Schema_Manager
 
                 using (System.IO.StreamWriter writer = new System.IO.StreamWriter("shared_tables_report_dupes_only.txt"))
                 {
-                    foreach (string schemaID in myDictionary.Keys)
+                    foreach (string schemaID in replacementTablesBySchema.Keys)
                     {
                         System.Collections.Generic.List<string> replacementTables = null;
-                        myDictionary.TryGetValue(schemaID, out replacementTables);
+                        replacementTablesBySchema.TryGetValue(schemaID, out replacementTables);
                         System.Collections.Generic.Dictionary<string, int> tableList = new System.Collections.Generic.Dictionary<string, int>();
                         foreach (string tableName in replacementTables)
                         {
@@ -2161,7 +2161,7 @@ namespace TNM_Schema_Manager
             this.exportTNM8SchemaMapToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.validateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.TNMCodesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.convertCodesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.checkNote1sToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.trailingWhitespaceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tableRolestoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkForMultipleSchemasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -2979,7 +2979,7 @@ namespace TNM_Schema_Manager
             // 
             this.validateToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.TNMCodesToolStripMenuItem,
-            this.convertCodesToolStripMenuItem,
+            this.checkNote1sToolStripMenuItem,
             this.trailingWhitespaceToolStripMenuItem,
             this.tableRolestoolStripMenuItem,
             this.checkForMultipleSchemasToolStripMenuItem,
@@ -3002,12 +3002,12 @@ namespace TNM_Schema_Manager
             this.TNMCodesToolStripMenuItem.Text = "Check TNM Codes";
             this.TNMCodesToolStripMenuItem.Click += new System.EventHandler(this.TNMCodesToolStripMenuItem_Click);
             // 
-            // convertCodesToolStripMenuItem
+            // checkNote1sToolStripMenuItem
             // 
-            this.convertCodesToolStripMenuItem.Name = "convertCodesToolStripMenuItem";
-            this.convertCodesToolStripMenuItem.Size = new System.Drawing.Size(252, 22);
-            this.convertCodesToolStripMenuItem.Text = "Check Note 1\'s";
-            this.convertCodesToolStripMenuItem.Click += new System.EventHandler(this.convertCodesToolStripMenuItem_Click);
+            this.checkNote1sToolStripMenuItem.Name = "checkNote1sToolStripMenuItem";
+            this.checkNote1sToolStripMenuItem.Size = new System.Drawing.Size(252, 22);
+            this.checkNote1sToolStripMenuItem.Text = "Check Note 1\'s";
+            this.checkNote1sToolStripMenuItem.Click += new System.EventHandler(this.checkNote1sToolStripMenuItem_Click);
             // 
             // trailingWhitespaceToolStripMenuItem
             // 

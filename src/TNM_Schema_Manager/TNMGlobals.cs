@@ -22,12 +22,12 @@ namespace TNM_Schema_Manager
         /// </summary>
         private TNMGlobals()
         {
-            string dir = Path.GetDirectoryName(Application.ExecutablePath);
-            dir = Path.Combine(dir, "Internal Data");
-            dir = Path.Combine(dir, "SSDIs_sorted_for_schema_manager.txt");
+            string path = Path.GetDirectoryName(Application.ExecutablePath);
+            path = Path.Combine(path, "Internal Data");
+            path = Path.Combine(path, "SSDIs_sorted_for_schema_manager.txt");
             try
             {
-                using (StreamReader reader = new StreamReader(dir))
+                using (StreamReader reader = new StreamReader(path))
                 {
                     while(!reader.EndOfStream)
                     {

@@ -62,8 +62,8 @@ namespace TNM_Staging
             // they always match what is loaded now.
             schemaFileNames.Clear();
             eodSchemaFileNames.Clear();
-            foreach (TNMSchema inM in schemaList)
-                schemaFileNames.Add(inM.FileName());
+            foreach (TNMSchema schema in schemaList)
+                schemaFileNames.Add(schema.FileName());
             if (eodSchemaList == null)
                 eodSchemaList = new List<TNMSchema>();
             foreach (TNMSchema eodSchema in eodSchemaList)

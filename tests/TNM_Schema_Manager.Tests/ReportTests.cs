@@ -62,14 +62,14 @@ namespace TNM_Schema_Manager.Tests
         {
             TNMSchema lung = WithStageCodes("1");
             lung.Tables[1].Notes.Add("Note 1:  Source:  AJCC Cancer Staging Manual, 7th ed");
-            List<string[]> rows = ShownGrid<IncorrectNotesForm>("convertCodesToolStripMenuItem_Click", "dataGridViewNotes", lung);
+            List<string[]> rows = ShownGrid<IncorrectNotesForm>("checkNote1sToolStripMenuItem_Click", "dataGridViewNotes", lung);
             Assert.Equal(new[] { "lung", "Clinical T", "<No Note 1 exists>" }, rows[0]);
             Assert.Equal(new[] { "lung", "Clinical Stage Group", "Note 1:  Source:  AJCC Cancer Staging Manual, 7th ed" }, rows[1]);
             Assert.Equal(3, rows.Count);
 
             TNMSchema extraOnly = Work.Schema("lung", "36", "Lung");
             extraOnly.Tables[0].Role = TNMTableRole.EXTRA;
-            Assert.Equal(new[] { "No incorrect Note 1's found." }, Messages("convertCodesToolStripMenuItem_Click", extraOnly));
+            Assert.Equal(new[] { "No incorrect Note 1's found." }, Messages("checkNote1sToolStripMenuItem_Click", extraOnly));
         }
 
         [Fact]
