@@ -28,7 +28,15 @@ namespace TNM_Schema_Manager
         /// Tab-separated column positions, matching codeIndex. Columns 3 and 7 are never read, and
         /// AddValidCodes relies on this order.
         /// </summary>
-        List<int> indexes = new List<int> { 0, 1, 2, 4, 5, 6, 8};
+        List<int> indexes = new List<int> {
+                (int)codeIndex.CLINICAL_T,
+                (int)codeIndex.PATHOLOGIC_T,
+                (int)codeIndex.NEO_T,
+                (int)codeIndex.CLINICAL_N,
+                (int)codeIndex.PATHOLOGIC_N,
+                (int)codeIndex.NEO_N,
+                (int)codeIndex.M_VALUE
+                };
 
         /// <summary>
         /// Nine target tables. Positions 6 to 8 all take codes from the single M column.
