@@ -9,7 +9,7 @@ using Xunit;
 namespace TNM_Schema_Manager.Tests
 {
     /// <summary>
-    /// The Export menu's jobs, through Form1's own handlers.
+    /// The Export menu, through Form1's own handlers.
     /// </summary>
     public class ExportTests
     {

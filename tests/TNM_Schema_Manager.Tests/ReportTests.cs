@@ -8,7 +8,7 @@ using Xunit;
 namespace TNM_Schema_Manager.Tests
 {
     /// <summary>
-    /// The Validate and View menus' jobs, through Form1's own handlers, and the schema map rules.
+    /// The Validate and View menus, through Form1's own handlers, and the schema map rules.
     /// </summary>
     public class ReportTests
     {

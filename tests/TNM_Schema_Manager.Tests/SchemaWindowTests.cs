@@ -7,7 +7,7 @@ using Xunit;
 namespace TNM_Schema_Manager.Tests
 {
     /// <summary>
-    /// The schema window's jobs, through Form1's own handlers.
+    /// The schema window, through Form1's own handlers.
     /// </summary>
     public class SchemaWindowTests
     {
