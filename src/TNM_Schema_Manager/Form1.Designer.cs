@@ -1104,7 +1104,7 @@ namespace TNM_Schema_Manager
             {
                 foreach (string hist in TNM_Staging.GlobalData.histList)
                 {
-                    int noDiscList = 0;
+                    int noDiscCount = 0;
                     System.Collections.Generic.List<string> noDiscSchemaList = new System.Collections.Generic.List<string>();
                     System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> discDict = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>>();
 
@@ -1116,7 +1116,7 @@ namespace TNM_Schema_Manager
                             {
                                 if (sh.discriminator.Count == 0)
                                 {
-                                    ++noDiscList;
+                                    ++noDiscCount;
                                     noDiscSchemaList.Add(schema.ID);
                                     break;
                                 }
@@ -1158,7 +1158,7 @@ namespace TNM_Schema_Manager
                             form.dataGridView[3, row].Value = schemaIDs;
                         }
                     }
-                    if (noDiscList > 1)
+                    if (noDiscCount > 1)
                     {
                         int row = form.dataGridView.Rows.Add();
                         form.dataGridView[0, row].Value = site;
@@ -1253,7 +1253,7 @@ namespace TNM_Schema_Manager
             {
                 TNM_Staging.SiteHistGrouping siteHistGrouping = new TNM_Staging.SiteHistGrouping();
                 siteHistGrouping.siteCodes = map.siteCodes;
-                string linkedHists = TNM_Staging.GlobalData.FormatSiteCodes(siteHistGrouping);
+                string linkedSites = TNM_Staging.GlobalData.FormatSiteCodes(siteHistGrouping);
                 System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> switchMap = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>>();
                 foreach (string key in map.siteSchemaMap.Keys)
                 {
@@ -1274,7 +1274,7 @@ namespace TNM_Schema_Manager
                         }
                     }
                 }
-                fullSchemaMap.Add(linkedHists, switchMap);
+                fullSchemaMap.Add(linkedSites, switchMap);
             }
             if(undefinedHists.Count > 0)
             {
